@@ -1069,7 +1069,6 @@ namespace PDFSIGNMAN_lite
                     }
                     pdfSignature.FontSize =Convert.ToInt32(numdown_size.Value );
                 }
-                pdfSignature.FontFile = txt_pfxaddress.Text;
                 return pdfSignature;
             }
             catch

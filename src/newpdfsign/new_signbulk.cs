@@ -1,7 +1,5 @@
-using Apitron.PDF.Rasterizer.Configuration.Json;
 using Newtonsoft.Json;
 using PDFSIGNMAN_lite.Class_fun;
-using PDFSIGNMAN_lite.newpdfsign.JSONDATA;
 using Syncfusion.XlsIO;
 using System;
 using System.Collections.Generic;
@@ -17,14 +15,11 @@ using System.Net.Http;
 using System.Text;
 using System.Windows.Forms;
 using X509Certificate = System.Security.Cryptography.X509Certificates.X509Certificate;
-using Utility = SignLib.Pdf.Utility;
 using System.Threading.Tasks;
 using System.Data.SQLite;
 using Syncfusion.Pdf.Parsing;
 using System.Security.Cryptography.X509Certificates;
-using Syncfusion.Pdf.AcroForms;
 using SignLib.Pdf;
-using Syncfusion.Pdf.Interactive;
 using System.Security.Cryptography;
 using System.Net.NetworkInformation;
 

@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Security.Tests
+{
+    /// <summary>
+    /// Reaches the forms' private members, and answers the modal dialogs they open: a timer on the UI
+    /// thread hands each new modal form to the next step in turn.
+    /// </summary>
+    static class Ui
+    {
+        public static List<string> Shown = new List<string>();
+
+        public static object Call(object target, string method, params object[] args)
+        {
+            MethodInfo m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                ?? target.GetType().BaseType.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            try { return m.Invoke(target, args); }
+            catch (TargetInvocationException e) { throw e.InnerException; }
+        }
+
+        public static void Click(object form, string handler) => Call(form, handler, null, EventArgs.Empty);
+
+        public static T Get<T>(object target, string field)
+        {
+            for (Type t = target.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(target);
+            }
+            throw new MissingFieldException(field);
+        }
+
+        /// <summary>Text of a message box (Mono keeps it in a private field), else the form's caption.</summary>
+        public static string Message(Form form)
+        {
+            FieldInfo f = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return f != null ? (string)f.GetValue(form) : form.Text;
+        }
+
+        /// <summary>Runs action; each modal form it opens goes to the next step. Messages land in Shown.</summary>
+        public static void Answer(Action action, params Action<Form>[] steps)
+        {
+            Shown.Clear();
+            var queue = new Queue<Action<Form>>(steps);
+            var seen = new HashSet<Form>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !seen.Contains(f));
+                if (modal == null) return;
+                seen.Add(modal);
+                Shown.Add(Message(modal));
+                (queue.Count > 0 ? queue.Dequeue() : Press(DialogResult.OK))(modal);
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        public static Action<Form> Press(DialogResult result) => form => form.DialogResult = result;
+
+        /// <summary>Picks files (or, with one folder path, that folder) in an open or save dialog.</summary>
+        public static Action<Form> Choose(params string[] paths) => form =>
+        {
+            if (form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form) is FolderBrowserDialog folder)
+                folder.SelectedPath = paths[0];
+            Control[] all = All(form).ToArray();
+            ComboBox name = all.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+            if (name != null) name.Text = paths.Length == 1 ? paths[0] : string.Join(" ", paths.Select(p => "\"" + p + "\""));
+            all.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save" || b.Text == "OK").PerformClick();
+        };
+
+        public static IEnumerable<Control> All(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+
+        /// <summary>Writes a plain PDF with the given number of pages.</summary>
+        public static string Pdf(string dir, string name, int pages = 1)
+        {
+            string path = Path.Combine(dir, name);
+            using (var stream = new FileStream(path, FileMode.Create))
+            {
+                var document = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4);
+                iTextSharp.text.pdf.PdfWriter.GetInstance(document, stream);
+                document.Open();
+                for (int i = 1; i <= pages; i++)
+                {
+                    if (i > 1) document.NewPage();
+                    document.Add(new iTextSharp.text.Paragraph("Page " + i));
+                }
+                document.Close();
+            }
+            return path;
+        }
+
+        public static string Jpeg(string dir, string name = "logo.jpg")
+        {
+            string path = Path.Combine(dir, name);
+            using (var bitmap = new System.Drawing.Bitmap(40, 20))
+            {
+                using (var g = System.Drawing.Graphics.FromImage(bitmap)) g.Clear(System.Drawing.Color.Red);
+                bitmap.Save(path, System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
+            return path;
+        }
+
+        /// <summary>What Program does before a window opens: pdfsignman.sqllite with its tables.</summary>
+        public static void CreateDatabase() =>
+            typeof(PDFSIGNMAN_lite.mainform).Assembly.GetType("PDFSIGNMAN_lite.Program").GetMethod("CreateDatabase", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+
+        public static string Data(string name) => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", name);
+
+        public static string Folder()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "sectest-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+    }
+}
