@@ -115,6 +115,23 @@ namespace Security.Tests
         public static void CreateDatabase() =>
             typeof(PDFSIGNMAN_lite.mainform).Assembly.GetType("PDFSIGNMAN_lite.Program").GetMethod("CreateDatabase", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
 
+        /// <summary>The signatures of a signed PDF, read back and verified through iTextSharp.</summary>
+        public static List<(iTextSharp.text.pdf.PdfPkcs7 Pkcs7, float[] Position, int Certification)> Signatures(string path, string password = null)
+        {
+            var result = new List<(iTextSharp.text.pdf.PdfPkcs7, float[], int)>();
+            using (var reader = password == null ? new iTextSharp.text.pdf.PdfReader(path) : new iTextSharp.text.pdf.PdfReader(path, System.Text.Encoding.UTF8.GetBytes(password)))
+            {
+                var fields = reader.AcroFields;
+                foreach (string name in fields.GetSignatureNames())
+                {
+                    var reference = fields.GetSignatureDictionary(name).GetAsArray(iTextSharp.text.pdf.PdfName.Reference);
+                    int level = reference == null ? 0 : ((iTextSharp.text.pdf.PdfDictionary)reference[0]).GetAsDict(iTextSharp.text.pdf.PdfName.Transformparams).GetAsNumber(iTextSharp.text.pdf.PdfName.P).IntValue;
+                    result.Add((fields.VerifySignature(name), fields.GetFieldPositions(name), level));
+                }
+            }
+            return result;
+        }
+
         public static string Data(string name) => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", name);
 
         public static string Folder()
