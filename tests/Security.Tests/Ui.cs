@@ -58,7 +58,9 @@ namespace Security.Tests
                 if (modal == null) return;
                 seen.Add(modal);
                 Shown.Add(Message(modal));
-                (queue.Count > 0 ? queue.Dequeue() : Press(DialogResult.OK))(modal);
+                Action<Form> step = queue.Count > 0 ? queue.Dequeue() : Press(DialogResult.OK);
+                // Run after this tick, so that a dialog the step opens is answered by later ticks.
+                modal.BeginInvoke(step, modal);
             };
             timer.Start();
             try { action(); }
@@ -131,6 +133,40 @@ namespace Security.Tests
             }
             return result;
         }
+
+        static bool storeReady;
+
+        /// <summary>
+        /// Trusts the test CA and puts the test signer with its key into Mono's current-user store,
+        /// which stands in for a USB token (README: the same steps by hand).
+        /// </summary>
+        public static void TokenStore()
+        {
+            if (storeReady) return;
+            string certs = Path.Combine(Environment.GetEnvironmentVariable("HOME"), ".config/.mono/certs");
+            Shell($"cert-sync --user '{Data("ca.pem")}' && certmgr -add -c -p secret My '{Data("signer.pfx")}' && certmgr -importKey -c -p secret My '{Data("signer.pfx")}' && cd '{certs}' && ([ -L MY ] || (mkdir -p MY && cp My/*.cer MY/))");
+            storeReady = true;
+        }
+
+        /// <summary>Runs action while the current user's store is empty.</summary>
+        public static void WithoutStore(Action action)
+        {
+            string certs = Path.Combine(Environment.GetEnvironmentVariable("HOME"), ".config/.mono/certs");
+            Shell($"cd '{certs}' && mv MY MY.off");
+            try { action(); }
+            finally { Shell($"cd '{certs}' && rm -rf MY && mv MY.off MY"); }
+        }
+
+        static void Shell(string command)
+        {
+            var process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("sh", "-c \"" + command + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            process.StandardOutput.ReadToEnd();
+            process.WaitForExit();
+            if (process.ExitCode != 0) throw new InvalidOperationException(command);
+        }
+
+        /// <summary>Clicks the button with this text in a dialog.</summary>
+        public static Action<Form> ClickButton(string text) => form => All(form).OfType<Button>().First(b => b.Text == text).PerformClick();
 
         public static string Data(string name) => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", name);
 
