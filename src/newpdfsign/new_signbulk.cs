@@ -1367,6 +1367,7 @@ namespace PDFSIGNMAN_lite.newpdfsign
                         {
                             r.Cells["Progress"].Value = 100;
                             r.Cells["Status"].Value = "Success";
+                            r.DefaultCellStyle = new DataGridViewCellStyle(r.DefaultCellStyle) { BackColor = Color.LightGreen };
                         }));
 
                         // Cells[3] is the FileSize column, so the log stores the formatted size
@@ -1399,6 +1400,9 @@ namespace PDFSIGNMAN_lite.newpdfsign
                 var row = dgv_filelist.Rows[rowIndex];
                 row.Cells["Status"].Value = message;
                 row.Cells["Progress"].Value = 0;
+                // Mono's rows share the row template's style object, so each row gets its own copy
+                // before it is coloured.
+                row.DefaultCellStyle = new DataGridViewCellStyle(row.DefaultCellStyle);
                 if (message.Contains("Success"))
                     row.DefaultCellStyle.BackColor = Color.LightGreen;
                 else if (message.Contains("Skipped"))

@@ -67,6 +67,22 @@ namespace Security.Tests
             finally { timer.Stop(); timer.Dispose(); }
         }
 
+        /// <summary>As Answer, for an async handler: keeps answering until the given message has shown.</summary>
+        public static void AnswerUntil(string last, Action action, params Action<Form>[] steps)
+        {
+            Answer(() =>
+            {
+                action();
+                DateTime deadline = DateTime.Now.AddSeconds(60);
+                while (!Shown.Contains(last) && DateTime.Now < deadline)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
+            }, steps);
+            Assert.Contains(last, Shown);
+        }
+
         public static Action<Form> Press(DialogResult result) => form => form.DialogResult = result;
 
         /// <summary>Picks files (or, with one folder path, that folder) in an open or save dialog.</summary>
