@@ -160,7 +160,7 @@ namespace Security.Tests
         {
             if (storeReady) return;
             string certs = Path.Combine(Environment.GetEnvironmentVariable("HOME"), ".config/.mono/certs");
-            Shell($"cert-sync --user '{Data("ca.pem")}' && certmgr -add -c -p secret My '{Data("signer.pfx")}' && certmgr -importKey -c -p secret My '{Data("signer.pfx")}' && cd '{certs}' && ([ -L MY ] || (mkdir -p MY && cp My/*.cer MY/))");
+            Shell($"cert-sync --user '{Data("ca.pem")}' && certmgr -add -c -p secret My '{Data("signer.pfx")}' && certmgr -importKey -c -p secret My '{Data("signer.pfx")}' && cd '{certs}' && ([ -e MY ] || ln -s My MY) && (cp My/*.cer MY/ || true)");
             storeReady = true;
         }
 
@@ -175,10 +175,10 @@ namespace Security.Tests
 
         static void Shell(string command)
         {
-            var process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("sh", "-c \"" + command + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
-            process.StandardOutput.ReadToEnd();
+            var process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("sh", "-c \"" + command + " 2>&1\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            string output = process.StandardOutput.ReadToEnd();
             process.WaitForExit();
-            if (process.ExitCode != 0) throw new InvalidOperationException(command);
+            if (process.ExitCode != 0) throw new InvalidOperationException(command + "\n" + output);
         }
 
         /// <summary>Clicks the button with this text in a dialog.</summary>
