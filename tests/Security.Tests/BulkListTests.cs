@@ -16,8 +16,7 @@ namespace Security.Tests
 
         public BulkListTests()
         {
-            if (File.Exists("pdfsignman.sqllite")) File.Delete("pdfsignman.sqllite");
-            Ui.CreateDatabase();
+            Ui.FreshDatabase();
             Ui.Answer(form.Show);
             grid = Ui.Get<DataGridView>(form, "dgv_filelist");
         }

@@ -23,8 +23,7 @@ namespace Security.Tests
 
         public BulkSigningTests()
         {
-            if (File.Exists("pdfsignman.sqllite")) File.Delete("pdfsignman.sqllite");
-            Ui.CreateDatabase();
+            Ui.FreshDatabase();
             Ui.Answer(form.Show);
             grid = Ui.Get<DataGridView>(form, "dgv_filelist");
         }
@@ -262,7 +261,6 @@ namespace Security.Tests
             Assert.False(invisible.VisibleSignature);
             Assert.Null(invisible.SigningReason);
             Assert.True(invisible.AppendSignature);
-            Assert.False(Build(null).GetType() == null);
             var encrypting = (PdfSignature)Ui.Call(form, "BuildPDFSignatureObject", input, signer, "pw", Profile());
             Assert.False(encrypting.AppendSignature);
             Assert.Equal("pw", encrypting.Encryption.UserPassword);

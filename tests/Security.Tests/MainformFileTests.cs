@@ -13,8 +13,7 @@ namespace Security.Tests
 
         public MainformFileTests()
         {
-            string defaults = Path.Combine(Application.StartupPath, "defaults");
-            if (Directory.Exists(defaults)) Directory.Delete(defaults, true);
+            Ui.ClearDefaults();
             form.Show();
         }
 

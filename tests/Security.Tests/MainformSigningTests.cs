@@ -16,8 +16,7 @@ namespace Security.Tests
 
         public MainformSigningTests()
         {
-            string defaults = Path.Combine(Application.StartupPath, "defaults");
-            if (Directory.Exists(defaults)) Directory.Delete(defaults, true);
+            Ui.ClearDefaults();
             form.Show();
         }
 

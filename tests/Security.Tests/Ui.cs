@@ -129,6 +129,20 @@ namespace Security.Tests
             return path;
         }
 
+        /// <summary>Starts each test from a new, empty pdfsignman.sqllite.</summary>
+        public static void FreshDatabase()
+        {
+            if (File.Exists("pdfsignman.sqllite")) File.Delete("pdfsignman.sqllite");
+            CreateDatabase();
+        }
+
+        /// <summary>Removes mainform's saved defaults, so that a new mainform starts from the designer's values.</summary>
+        public static void ClearDefaults()
+        {
+            string defaults = Path.Combine(Application.StartupPath, "defaults");
+            if (Directory.Exists(defaults)) Directory.Delete(defaults, true);
+        }
+
         /// <summary>What Program does before a window opens: pdfsignman.sqllite with its tables.</summary>
         public static void CreateDatabase() =>
             typeof(PDFSIGNMAN_lite.mainform).Assembly.GetType("PDFSIGNMAN_lite.Program").GetMethod("CreateDatabase", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
