@@ -20,8 +20,7 @@ namespace Security.Tests
 
         public static object Call(object target, string method, params object[] args)
         {
-            MethodInfo m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                ?? target.GetType().BaseType.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            MethodInfo m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
             try { return m.Invoke(target, args); }
             catch (TargetInvocationException e) { throw e.InnerException; }
         }
