@@ -52,6 +52,11 @@ namespace Security.Tests
             Control<TextBox>("txt_top").Text = "60";
             Control<TextBox>("txt_right").Text = "120";
             Control<TextBox>("txt_bottom").Text = "70";
+            Control<CheckBox>("chk_sign").Checked = true;
+            Control<CheckBox>("chk_certdet").Checked = true;
+            Control<CheckBox>("chk_date").Checked = true;
+            Control<CheckBox>("chk_other").Checked = true;
+            Control<TextBox>("txt_othertext").Text = "Approved copy";
 
             Ui.Answer(() => Ui.Click(form, "button4_Click"));
             Assert.Equal(new[] { "File Sign Completed" }, Ui.Shown);
@@ -62,6 +67,9 @@ namespace Security.Tests
             Assert.Equal("I am approving this document", signature.Pkcs7.Reason);
             Assert.Equal("Chennai", signature.Pkcs7.Location);
             Assert.Equal(new float[] { 3, 50, 60, 170, 130 }, signature.Position);
+            string drawn = Ui.AppearanceText(Path.Combine(output, "a_Signed.pdf"));
+            foreach (string line in new[] { "Signed By: Test Signer", signer.Subject, "Reason:I am approving this document", "Location:Chennai", "Sign Date:", "Approved copy" })
+                Assert.Contains(Ui.NoSpace(line), drawn);
             Assert.True(Ui.Signatures(Path.Combine(output, "b_Signed.pdf")).Single().Pkcs7.Verify());
         }
 
@@ -119,14 +127,27 @@ namespace Security.Tests
         [Fact]
         public void PasswordBoxOpensAProtectedInput()
         {
-            string plain = Ui.Pdf(dir, "plain.pdf"), locked = Path.Combine(dir, "locked.pdf");
-            using (var reader = new iTextSharp.text.pdf.PdfReader(plain))
-            using (var stream = new FileStream(locked, FileMode.Create))
-            using (var stamper = new iTextSharp.text.pdf.PdfStamper(reader, stream))
-                stamper.SetEncryption(iTextSharp.text.pdf.PdfWriter.ENCRYPTION_AES_128, "pw", "pw", iTextSharp.text.pdf.PdfWriter.AllowPrinting);
+            string plain = Ui.Pdf(dir, "plain.pdf");
+            string Encrypt(string name, int permissions)
+            {
+                string path = Path.Combine(dir, name);
+                using (var reader = new iTextSharp.text.pdf.PdfReader(plain))
+                using (var stream = new FileStream(path, FileMode.Create))
+                using (var stamper = new iTextSharp.text.pdf.PdfStamper(reader, stream))
+                    stamper.SetEncryption(iTextSharp.text.pdf.PdfWriter.ENCRYPTION_AES_128, "user", "owner", permissions);
+                return path;
+            }
+            string locked = Encrypt("locked.pdf", iTextSharp.text.pdf.PdfWriter.AllowPrinting | iTextSharp.text.pdf.PdfWriter.AllowFillIn);
+            string sealedFile = Encrypt("sealed.pdf", iTextSharp.text.pdf.PdfWriter.AllowPrinting);
             Assert.Throws<Exception>(() => Sign(locked));
-            Control<TextBox>("txt_password").Text = "pw";
-            Assert.True(Ui.Signatures(Sign(locked), "pw").Single().Pkcs7.Verify());
+            Control<TextBox>("txt_password").Text = "user";
+            string signed = Sign(locked);
+            Assert.True(Ui.Signatures(signed, "user").Single().Pkcs7.Verify());
+            using (var reader = new iTextSharp.text.pdf.PdfReader(signed, System.Text.Encoding.UTF8.GetBytes("user")))
+                Assert.True(reader.IsEncrypted());
+            Assert.EndsWith("not opened with owner password", Assert.Throws<Exception>(() => Sign(sealedFile)).Message);
+            Control<TextBox>("txt_password").Text = "owner";
+            Assert.True(Ui.Signatures(Sign(sealedFile), "owner").Single().Pkcs7.Verify());
         }
 
         [Fact]

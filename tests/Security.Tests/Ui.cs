@@ -163,6 +163,20 @@ namespace Security.Tests
             return result;
         }
 
+        /// <summary>The text drawn in a PDF's form XObjects (its signature appearances), without white space.</summary>
+        public static string AppearanceText(string path)
+        {
+            var text = new System.Text.StringBuilder();
+            using (var reader = new iTextSharp.text.pdf.PdfReader(path))
+                for (int i = 1; i < reader.XrefSize; i++)
+                    if (reader.GetPdfObject(i) is iTextSharp.text.pdf.PrStream stream && iTextSharp.text.pdf.PdfName.Form.Equals(stream.GetAsName(iTextSharp.text.pdf.PdfName.Subtype)))
+                        foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(System.Text.Encoding.ASCII.GetString(iTextSharp.text.pdf.PdfReader.GetStreamBytes(stream)), @"\((.*?)\)\s*Tj"))
+                            text.Append(m.Groups[1].Value);
+            return NoSpace(text.ToString());
+        }
+
+        public static string NoSpace(string text) => System.Text.RegularExpressions.Regex.Replace(text, @"\s", "");
+
         static bool storeReady;
 
         /// <summary>
@@ -173,7 +187,9 @@ namespace Security.Tests
         {
             if (storeReady) return;
             string certs = Path.Combine(Environment.GetEnvironmentVariable("HOME"), ".config/.mono/certs");
-            Shell($"cert-sync --user '{Data("ca.pem")}' && certmgr -add -c -p secret My '{Data("signer.pfx")}' && certmgr -importKey -c -p secret My '{Data("signer.pfx")}' && cd '{certs}' && ([ -e MY ] || ln -s My MY) && (cp My/*.cer MY/ || true)");
+            // cert-sync makes the user's trust list exactly the file it is given: it gets every CA already trusted too.
+            string trust = Path.Combine(Folder(), "trust.pem");
+            Shell($"{{ cat ~/.config/.mono/new-certs/Trust/* 2>/dev/null; cat '{Data("ca.pem")}'; }} > '{trust}' && cert-sync --user '{trust}' && certmgr -add -c -p secret My '{Data("signer.pfx")}' && certmgr -importKey -c -p secret My '{Data("signer.pfx")}' && cd '{certs}' && ([ -e MY ] || ln -s My MY) && (cp My/*.cer MY/ || true)");
             storeReady = true;
         }
 
