@@ -440,10 +440,9 @@ namespace PDFSIGNMAN_lite.newpdfsign
 
 
                 // Builds the visible text in a fixed order: issuer label, subject, reason,
-                // location, date, custom text. The subject is joined straight after the issuer
-                // part with no separator. Every later part starts on a new line. Example: label
-                // "Signed by", simple name "A", subject shown, reason "Approval" gives "Signed by
-                // A" + Subject + "\nReason:Approval".
+                // location, date, custom text. Every part after the first starts on a new line.
+                // Example: label "Signed by", simple name "A", subject shown, reason "Approval"
+                // gives "Signed by A\n" + Subject + "\nReason:Approval".
                 string appearance = "";
                 //issuer shown
                 if (Convert.ToBoolean(sqlite_datareader.GetString(21)))
@@ -454,7 +453,7 @@ namespace PDFSIGNMAN_lite.newpdfsign
                 if (Convert.ToBoolean(sqlite_datareader.GetString(23)))
                 {
                     if (appearance != "")
-                        appearance = appearance + pdfObj.DigitalSignatureCertificate.Subject;
+                        appearance = appearance + "\n" + pdfObj.DigitalSignatureCertificate.Subject;
                     else
                         appearance = pdfObj.DigitalSignatureCertificate.Subject;
                 }
@@ -739,20 +738,23 @@ namespace PDFSIGNMAN_lite.newpdfsign
         }
 
         /// <summary>
-        /// Returns null when the dialog throws. Otherwise it returns whatever selectedSigningCert
-        /// holds after the dialog closes.
+        /// Returns null when the dialog throws, after saying why. Otherwise it returns whatever
+        /// selectedSigningCert holds after the dialog closes.
         /// </summary>
         private X509Certificate2 GetCertificate()
         {
             try
             {
-                Certificate_list cf = new Certificate_list();
-                cf.ShowDialog();
-                return cf.selectedSigningCert;
+                using (Certificate_list cf = new Certificate_list())
+                {
+                    cf.ShowDialog();
+                    return cf.selectedSigningCert;
+                }
 
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Certificate error: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return null;
             }
         }
@@ -939,7 +941,8 @@ namespace PDFSIGNMAN_lite.newpdfsign
         }
         private void dgv_filelist_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Delete)
+            // btn_signsave is off while a run signs the rows by index.
+            if (e.KeyCode == Keys.Delete && btn_signsave.Enabled)
             {
                 if (dgv_filelist.CurrentRow != null && !dgv_filelist.CurrentRow.IsNewRow)
                 {
@@ -1247,7 +1250,15 @@ namespace PDFSIGNMAN_lite.newpdfsign
             //destination filepath nt existis create it 
             if (!Directory.Exists(txt_destaddress.Text))
             {
-                Directory.CreateDirectory(txt_destaddress.Text);
+                try
+                {
+                    Directory.CreateDirectory(txt_destaddress.Text);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Destination folder error: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
             }
 
             // Token and pfx are radio buttons in one group, so at most one of the two branches
@@ -1283,109 +1294,122 @@ namespace PDFSIGNMAN_lite.newpdfsign
                     return;
                 }
             }
-            // Reached with null when the token dialog yields no certificate or throws. The run
-            // ends without a message.
+            // Reached with null when the token dialog is cancelled or throws; GetCertificate has
+            // already said why it threw.
             if (signingCert == null)
                 return;
-            if (dgv_filelist.Rows.Count > 0)
+            // Sign, Reset and the Delete key stay off until the run ends, so no second run starts
+            // and no row goes while the rows are signed by index.
+            btn_signsave.Enabled = button1.Enabled = false;
+            try
             {
-                
-                for (int i = 0; i < dgv_filelist.Rows.Count; i++)
+                if (dgv_filelist.Rows.Count > 0)
                 {
-                    try
+                    // Output paths given so far in this run; rows of the same name get their own.
+                    HashSet<string> destFiles = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+                    for (int i = 0; i < dgv_filelist.Rows.Count; i++)
                     {
-                        DataGridViewRow r = dgv_filelist.Rows[i];
-                        // The handler resumes on the UI thread after each await, so this Invoke
-                        // runs inline.
-                        this.Invoke(new MethodInvoker(() =>
+                        try
                         {
-                            r.Cells["Progress"].Value = 10;
-                        }));
+                            DataGridViewRow r = dgv_filelist.Rows[i];
+                            // The handler resumes on the UI thread after each await, so this Invoke
+                            // runs inline.
+                            this.Invoke(new MethodInvoker(() =>
+                            {
+                                r.Cells["Progress"].Value = 10;
+                            }));
 
-                        // Cells 1 and 2 are FilePath and FileName by designer column order.
-                        // Reordering the designer columns changes what these read.
-                        string sourceFile = dgv_filelist.Rows[i].Cells[1].Value?.ToString();
+                            // Cells 1 and 2 are FilePath and FileName by designer column order.
+                            // Reordering the designer columns changes what these read.
+                            string sourceFile = dgv_filelist.Rows[i].Cells[1].Value?.ToString();
 
-                        if (string.IsNullOrWhiteSpace(sourceFile) || !File.Exists(sourceFile))
-                        {
-                            SetRowStatus(i, "Invalid File");
-                            continue;
+                            if (string.IsNullOrWhiteSpace(sourceFile) || !File.Exists(sourceFile))
+                            {
+                                SetRowStatus(i, "Invalid File");
+                                continue;
+                            }
+                            // The output name comes from the file name. A second row of the same
+                            // name from another folder gets "_Signed(2).pdf", a third "(3)".
+                            string destFile = Path.Combine(txt_destaddress.Text,
+                                dgv_filelist.Rows[i].Cells[2].Value.ToString() + "_Signed.pdf");
+                            for (int n = 2; !destFiles.Add(destFile); n++)
+                                destFile = Path.Combine(txt_destaddress.Text,
+                                    dgv_filelist.Rows[i].Cells[2].Value.ToString() + "_Signed(" + n + ").pdf");
+
+                            // A row's own password wins. A blank one falls back to the common textbox,
+                            // so a common password encrypts every row that has none of its own.
+                            string rowPassword = r.Cells["Password"].Value?.ToString();
+
+                            // fallback to textbox if empty
+                            if (string.IsNullOrWhiteSpace(rowPassword))
+                                rowPassword = txt_password.Text;
+
+                            var profile = cmb_profilelist.SelectedItem as PDFSIGNMAN_lite.Class_fun.Profile_model;
+                            if (profile == null)
+                            {
+                                MessageBox.Show("Please select profile");
+                                return;
+                            }
+
+                            string error;
+                            bool isSigned = IsPdfSignedSafe(sourceFile, out error);
+
+                            if (!string.IsNullOrEmpty(error))
+                            {
+                                SetRowStatus(i, "Error: " + error);
+                                continue;
+                            }
+
+                            // case conflict
+                            if (isSigned && !string.IsNullOrWhiteSpace(rowPassword))
+                            {
+                                SetRowStatus(i, "Skipped (Signed)");
+                                continue;
+                            }
+                            this.Invoke(new MethodInvoker(() =>
+                            {
+                                r.Cells["Progress"].Value = 40;
+                                r.Cells["Status"].Value = "Signing...";
+                            }));
+
+                            // Start time for the log entry. The logged duration covers signing only,
+                            // not the checks above.
+                            t1 = DateTime.Now;
+
+                            // Signing runs on the thread pool so the form stays responsive. Any
+                            // exception is rethrown by the await into the catch below.
+                            await Task.Run(() =>
+                            {
+                                SignPdf(sourceFile,destFile, signingCert, rowPassword, profile.Id);
+                            });
+                            this.Invoke(new MethodInvoker(() =>
+                            {
+                                r.Cells["Progress"].Value = 100;
+                                r.Cells["Status"].Value = "Success";
+                                r.DefaultCellStyle = new DataGridViewCellStyle(r.DefaultCellStyle) { BackColor = Color.LightGreen };
+                            }));
+
+                            // Cells[3] is the FileSize column, so the log stores the formatted size
+                            // text such as "1.2MB". Rows added through the folder button have no size,
+                            // and an empty string is stored.
+                            InsertLog(sourceFile, r.Cells[3].Value?.ToString(), t1);
+                            error = null;
                         }
-                        // The output name comes only from the file name, so two rows with the same
-                        // name from different folders map to the same output path, and the later
-                        // row replaces the earlier one's file.
-                        string destFile = Path.Combine(txt_destaddress.Text,
-                            dgv_filelist.Rows[i].Cells[2].Value.ToString() + "_Signed.pdf");
-
-                        // A row's own password wins. A blank one falls back to the common textbox,
-                        // so a common password encrypts every row that has none of its own.
-                        string rowPassword = r.Cells["Password"].Value?.ToString();
-
-                        // fallback to textbox if empty
-                        if (string.IsNullOrWhiteSpace(rowPassword))
-                            rowPassword = txt_password.Text;
-
-                        var profile = cmb_profilelist.SelectedItem as PDFSIGNMAN_lite.Class_fun.Profile_model;
-                        if (profile == null)
+                        catch (Exception ex)
                         {
-                            MessageBox.Show("Please select profile");
-                            return;
+                            // The message carries the wrapping prefixes. Example: "Failed: Signing
+                            // failed: BuildPDF error: Profile not found."
+                            SetRowStatus(i, "Failed: " + ex.Message);
                         }
-
-                        string error;
-                        bool isSigned = IsPdfSignedSafe(sourceFile, out error);
-
-                        if (!string.IsNullOrEmpty(error))
-                        {
-                            SetRowStatus(i, "Error: " + error);
-                            continue;
-                        }
-
-                        // case conflict
-                        if (isSigned && !string.IsNullOrWhiteSpace(rowPassword))
-                        {
-                            SetRowStatus(i, "Skipped (Signed)");
-                            continue;
-                        }
-                        this.Invoke(new MethodInvoker(() =>
-                        {
-                            r.Cells["Progress"].Value = 40;
-                            r.Cells["Status"].Value = "Signing...";
-                        }));
-
-                        // Start time for the log entry. The logged duration covers signing only,
-                        // not the checks above.
-                        t1 = DateTime.Now;
-
-                        // Signing runs on the thread pool so the form stays responsive. Any
-                        // exception is rethrown by the await into the catch below.
-                        await Task.Run(() =>
-                        {
-                            SignPdf(sourceFile,destFile, signingCert, rowPassword, profile.Id);
-                        });
-                        this.Invoke(new MethodInvoker(() =>
-                        {
-                            r.Cells["Progress"].Value = 100;
-                            r.Cells["Status"].Value = "Success";
-                            r.DefaultCellStyle = new DataGridViewCellStyle(r.DefaultCellStyle) { BackColor = Color.LightGreen };
-                        }));
-
-                        // Cells[3] is the FileSize column, so the log stores the formatted size
-                        // text such as "1.2MB". Rows added through the folder button have no size,
-                        // and an empty string is stored.
-                        InsertLog(sourceFile, r.Cells[3].Value?.ToString(), t1);
-                        error = null;
                     }
-                    catch (Exception ex)
-                    {
-                        // The message carries the wrapping prefixes. Example: "Failed: Signing
-                        // failed: BuildPDF error: Profile not found."
-                        SetRowStatus(i, "Failed: " + ex.Message);
-                    }
+
+                    // Shown once the loop ends, whatever the outcome of the rows.
+                    MessageBox.Show("File Sign Completed", "Sign", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
-
-                // Shown once the loop ends, whatever the outcome of the rows.
-                MessageBox.Show("File Sign Completed", "Sign", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            finally
+            {
+                btn_signsave.Enabled = button1.Enabled = true;
             }
         }
         /// <summary>

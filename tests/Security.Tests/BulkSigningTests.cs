@@ -122,10 +122,12 @@ namespace Security.Tests
             string a = Ui.Pdf(dir, "a.pdf", 2), b = Ui.Pdf(dir, "b.pdf");
             Ui.Call(form, "AddFileToGrid", a, "", "");
             Ui.Call(form, "AddFileToGrid", b, "", "");
+            Directory.CreateDirectory(Path.Combine(dir, "other"));
+            Ui.Call(form, "AddFileToGrid", Ui.Pdf(Path.Combine(dir, "other"), "a.pdf", 1), "", "");
             ReadyToSign();
             SignAll();
             Assert.Equal(1, Ui.Shown.Count(m => m == "File Sign Completed"));
-            foreach (int row in new[] { 0, 1 })
+            foreach (int row in new[] { 0, 1, 2 })
             {
                 Assert.Equal("Success", Status(row));
                 Assert.Equal(100, grid.Rows[row].Cells["Progress"].Value);
@@ -137,7 +139,10 @@ namespace Security.Tests
             Assert.Equal("Approved", signature.Pkcs7.Reason);
             Assert.Equal("Mumbai", signature.Pkcs7.Location);
             Assert.Equal(new float[] { 1, 40, 50, 190, 110 }, signature.Position);
-            Assert.Equal(2L, Scalar("SELECT count(*) FROM log_data"));
+            // The second a.pdf, from another folder, keeps its own output.
+            Assert.Equal(1, new iTextSharp.text.pdf.PdfReader(Path.Combine(dir, "SAVE", "a_Signed(2).pdf")).NumberOfPages);
+            Assert.Equal(2, new iTextSharp.text.pdf.PdfReader(Path.Combine(dir, "SAVE", "a_Signed.pdf")).NumberOfPages);
+            Assert.Equal(3L, Scalar("SELECT count(*) FROM log_data"));
             Assert.Equal("File Signed By-Test Signer-" + signer.SerialNumber, Scalar("SELECT log_descr FROM log_data LIMIT 1"));
             Assert.Equal(a, Scalar("SELECT sign_file FROM log_data LIMIT 1"));
         }
@@ -176,6 +181,28 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void SignResetAndDeleteWaitWhileARunSigns()
+        {
+            Profile();
+            foreach (string name in new[] { "a.pdf", "b.pdf", "c.pdf" }) Ui.Call(form, "AddFileToGrid", Ui.Pdf(dir, name), "", "");
+            ReadyToSign();
+            var sign = Ui.Get<Button>(form, "btn_signsave");
+            Ui.AnswerUntil("File Sign Completed", () =>
+            {
+                sign.PerformClick();
+                sign.PerformClick();
+                Ui.Get<Button>(form, "button1").PerformClick();
+                Ui.Call(form, "dgv_filelist_KeyDown", grid, new KeyEventArgs(Keys.Delete));
+            }, Ui.Press(DialogResult.Yes), Ui.Press(DialogResult.Yes));
+            Assert.Equal(new[] { "File Sign Completed" }, Ui.Shown);
+            Assert.Equal(3, grid.Rows.Count);
+            Assert.Equal(3L, Scalar("SELECT count(*) FROM log_data"));
+            // Once the run has ended, Sign starts the next one.
+            Ui.AnswerUntil("File Sign Completed", sign.PerformClick);
+            Assert.Equal(6L, Scalar("SELECT count(*) FROM log_data"));
+        }
+
+        [Fact]
         public void CommonPasswordEncryptsRowsWithoutTheirOwn()
         {
             Profile();
@@ -198,6 +225,12 @@ namespace Security.Tests
             Ui.Get<TextBox>(form, "txt_destaddress").Text = " ";
             Ui.Answer(() => Ui.Click(form, "btn_signsave_Click"));
             Assert.Equal(new[] { "Please select a Destination Address to Save Signed File" }, Ui.Shown);
+
+            string blocked = Path.Combine(dir, "file");
+            File.WriteAllText(blocked, "");
+            Ui.Get<TextBox>(form, "txt_destaddress").Text = Path.Combine(blocked, "out");
+            Ui.Answer(() => Ui.Click(form, "btn_signsave_Click"));
+            Assert.StartsWith("Destination folder error: ", Ui.Shown.Single());
 
             grid.Rows.Clear();
             Ui.Get<TextBox>(form, "txt_destaddress").Text = dir;
