@@ -20,14 +20,28 @@ namespace PDFSIGNMAN_lite.newpdfsign
         }
 
         /// <summary>
-        /// Signs the chosen file with the pfx certificate into a fixed file name in the working
-        /// directory. It then reads that same file back to count and verify its signatures.
+        /// Signs the chosen file with the token or pfx certificate into a fixed file name in the
+        /// working directory. It then reads that same file back to count and verify its signatures.
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
             XmlSignature sg = new XmlSignature("YOUR-SIGNLIB-SERIAL");
-            // The pfx path can come only from Btn_openpfx, because its text box is hidden.
-            sg.DigitalSignatureCertificate = DigitalCertificate.LoadCertificate(txt_pfxaddress.Text, txt_pfxpassword.Text);
+            if (rd_signtoken.Checked)
+            {
+                // The token's certificate is picked in Certificate_list; Cancel signs nothing.
+                using (Certificate_list cf = new Certificate_list())
+                {
+                    cf.ShowDialog();
+                    sg.DigitalSignatureCertificate = cf.selectedSigningCert;
+                }
+                if (sg.DigitalSignatureCertificate == null)
+                    return;
+            }
+            else
+            {
+                // The pfx path can come only from Btn_openpfx, because its text box is hidden.
+                sg.DigitalSignatureCertificate = DigitalCertificate.LoadCertificate(txt_pfxaddress.Text, txt_pfxpassword.Text);
+            }
             sg.IncludeKeyInfo = true;
             sg.IncludeSignatureCertificate = true;
             // The relative name resolves against the current directory, so every run writes to the

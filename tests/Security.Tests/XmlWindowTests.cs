@@ -54,6 +54,19 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void Button1WithTokenSignsWithThePickedCertificate()
+        {
+            string input = Path.Combine(dir, "order.xml");
+            File.WriteAllText(input, "<order id=\"8\"/>");
+            Ui.Get<TextBox>(form, "txt_fileaddress").Text = input;
+            string printed = null;
+            Ui.Answer(() => printed = Printed("button1_Click"), Ui.ClickButton("OK"));
+            Assert.Contains("Status: True", printed);
+            string certificate = Convert.ToBase64String(new System.Security.Cryptography.X509Certificates.X509Certificate2(Ui.Data("signer.pfx"), "secret").RawData);
+            Assert.Contains("<X509Certificate>" + certificate + "</X509Certificate>", File.ReadAllText("test[signed].be"));
+        }
+
+        [Fact]
         public void ATamperedXmlFileVerifiesFalse()
         {
             SignXml();
