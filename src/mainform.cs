@@ -783,12 +783,15 @@ namespace PDFSIGNMAN_lite
         {
             try
             {
-                Certificate_list dsc = new Certificate_list();
-                dsc.ShowDialog();
-                return dsc.selectedSigningCert;
+                using (Certificate_list dsc = new Certificate_list())
+                {
+                    dsc.ShowDialog();
+                    return dsc.selectedSigningCert;
+                }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Certificate error: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return null;
             }
         }
@@ -800,7 +803,8 @@ namespace PDFSIGNMAN_lite
             if (rd_signtoken.Checked)
             {
                 // The token path picks its certificate through the Certificate_list dialog, not
-                // from the Signature tab's store list. A cancelled or failed pick returns null.
+                // from the Signature tab's store list. A cancelled or failed pick returns null, and
+                // a failed one says why.
                 signingCert = GetCertificate();
                 
             }
@@ -829,7 +833,7 @@ namespace PDFSIGNMAN_lite
                 }
             }
 
-            // A null certificate ends the click without signing anything and without a message.
+            // A null certificate ends the click without signing anything.
             if (signingCert == null)
             {
             }
@@ -838,6 +842,8 @@ namespace PDFSIGNMAN_lite
                 // An empty list signs nothing and shows no completion message.
                 if (dgv_filelist.Rows.Count > 0)
                 {
+                    // Output paths given so far in this click; rows of the same name get their own.
+                    HashSet<string> destFiles = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
                     for (int row = 0; row < dgv_filelist.Rows.Count; row++)
                     {
                         // Each file has its own try, so one failed file shows its message and the
@@ -848,10 +854,11 @@ namespace PDFSIGNMAN_lite
                             // The output keeps the source name without its extension and adds
                             // _Signed.pdf. For example, the folder C:\out and the source
                             // report.pdf give C:\out//report_Signed.pdf, which Windows opens as
-                            // C:\out\report_Signed.pdf. Two sources with the same name in
-                            // different folders write to the same output, and the later one
-                            // overwrites the earlier.
+                            // C:\out\report_Signed.pdf. A second source of the same name from
+                            // another folder gives report_Signed(2).pdf, a third (3).
                             DestPdfFileName = txt_destaddress.Text + "//" + dgv_filelist.Rows[row].Cells[2].Value.ToString() + "_Signed.pdf";
+                            for (int n = 2; !destFiles.Add(DestPdfFileName); n++)
+                                DestPdfFileName = txt_destaddress.Text + "//" + dgv_filelist.Rows[row].Cells[2].Value.ToString() + "_Signed(" + n + ").pdf";
                             SignPdf(SourcePdfFileName, DestPdfFileName, signingCert);
                         }
                         catch (Exception ex)
@@ -1005,7 +1012,7 @@ namespace PDFSIGNMAN_lite
                     }
                     if (chk_certdet.Checked)
                     {
-                        if (capt != "") capt += pdfSignature.DigitalSignatureCertificate.Subject;
+                        if (capt != "") capt += "\n" + pdfSignature.DigitalSignatureCertificate.Subject;
                         else
                             capt = pdfSignature.DigitalSignatureCertificate.Subject;
                     }
@@ -1079,14 +1086,16 @@ namespace PDFSIGNMAN_lite
 
         private void btn_token_Click(object sender, EventArgs e)
         {
-            Register_dsc rd = new Register_dsc();
-            // The hidden labels carry the selected certificate's details into the Register_dsc
-            // dialog.
-            rd.txt_certserialno.Text = lbl_serialno.Text;
-            rd.txt_cname.Text = lbl_name.Text;
-            rd.txt_email.Text = lbl_emailid.Text;
-            rd.lbl_valid.Text = lbl_valid .Text ;
-            rd.ShowDialog();
+            using (Register_dsc rd = new Register_dsc())
+            {
+                // The hidden labels carry the selected certificate's details into the Register_dsc
+                // dialog.
+                rd.txt_certserialno.Text = lbl_serialno.Text;
+                rd.txt_cname.Text = lbl_name.Text;
+                rd.txt_email.Text = lbl_emailid.Text;
+                rd.lbl_valid.Text = lbl_valid .Text ;
+                rd.ShowDialog();
+            }
         }
 
         private void radioButton1_CheckedChanged(object sender, EventArgs e)
@@ -1104,6 +1113,7 @@ namespace PDFSIGNMAN_lite
                 // Passing validOnly as true keeps only certificates that validate and carry the
                 // DigitalSignature key usage.
                 signingCerts = certificates.Find(X509FindType.FindByKeyUsage, X509KeyUsageFlags.DigitalSignature, true);
+                store.Close();
 
 
 
@@ -1186,6 +1196,8 @@ namespace PDFSIGNMAN_lite
             // Both a path and a non-empty password are required. Otherwise the click does nothing.
             if (textBoxPFXFile.Text.Trim() != "" && textBoxPFXPassword.Text != "")
             {
+                // Cleared first, so a failed load leaves no earlier certificate's values behind.
+                lbl_name.Text = lbl_serialno.Text = lbl_emailid.Text = lbl_valid.Text = "";
                 try
                 {
                     X509Certificate2Collection certificates = new X509Certificate2Collection();
@@ -1202,6 +1214,7 @@ namespace PDFSIGNMAN_lite
                         lbl_name.Text = signingCerts[0].GetNameInfo(X509NameType.SimpleName, false);
                         lbl_serialno.Text = signingCerts[0].SerialNumber;
                         lbl_emailid.Text = signingCerts[0].GetNameInfo(X509NameType.EmailName, false);
+                        lbl_valid.Text = signingCerts[0].NotAfter.ToString();
                         btn_pfx.Enabled = true;
                     }
                     else
@@ -1227,15 +1240,21 @@ namespace PDFSIGNMAN_lite
 
         private void btn_pfx_Click(object sender, EventArgs e)
         {
-            // The dialog receives only name, serial and email. Validity is not passed on this
-            // path.
+            // The PFX is loaded here too, so the dialog receives this file's name, serial, email
+            // and validity. A load that fails leaves the labels empty and opens no dialog.
             if (textBoxPFXFile.Text.Trim() != "" && textBoxPFXPassword.Text != "")
             {
-                Register_dsc rd = new Register_dsc();
-                rd.txt_certserialno.Text = lbl_serialno.Text;
-                rd.txt_cname.Text = lbl_name.Text;
-                rd.txt_email.Text = lbl_emailid.Text;
-                rd.ShowDialog();
+                loadpfxdetails();
+                if (lbl_serialno.Text == "")
+                    return;
+                using (Register_dsc rd = new Register_dsc())
+                {
+                    rd.txt_certserialno.Text = lbl_serialno.Text;
+                    rd.txt_cname.Text = lbl_name.Text;
+                    rd.txt_email.Text = lbl_emailid.Text;
+                    rd.lbl_valid.Text = lbl_valid.Text;
+                    rd.ShowDialog();
+                }
             }
         }
 
@@ -2857,6 +2876,7 @@ namespace PDFSIGNMAN_lite
             this.btn_token.BackColor = Color.Maroon;
             this.btn_token.Font = new Font("Microsoft Sans Serif", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.btn_token.ForeColor = Color.White;
+            this.btn_token.Enabled = false;
             this.btn_token.Location = new Point(357, 50);
             this.btn_token.Name = "btn_token";
             this.btn_token.Size = new Size(120, 28);

@@ -91,6 +91,7 @@ namespace PDFSIGNMAN_lite.newpdfsign
                     System.Security.Cryptography.X509Certificates.X509FindType.FindByKeyUsage,
                     (int)System.Security.Cryptography.X509Certificates.X509KeyUsageFlags.DigitalSignature,
                     true);
+                locStore.Close();
                 foreach (X509Certificate2 signingCert in signingCerts)
                 {
                     comboBoxCertificates.Items.Add(signingCert.GetNameInfo(
@@ -167,13 +168,15 @@ namespace PDFSIGNMAN_lite.newpdfsign
         private void btn_token_Click(object sender, EventArgs e)
         {
             // The values reflect the last certificate selected or loaded, from either source.
-            Register_dsc V = new Register_dsc();
-            V.txt_certserialno.Text = lbl_serialno.Text;
-            V.txt_cname.Text = lbl_name.Text;
-            V.txt_email.Text = lbl_emailid.Text;
-            V.lbl_valid.Text = lbl_valid.Text;
+            using (Register_dsc V = new Register_dsc())
+            {
+                V.txt_certserialno.Text = lbl_serialno.Text;
+                V.txt_cname.Text = lbl_name.Text;
+                V.txt_email.Text = lbl_emailid.Text;
+                V.lbl_valid.Text = lbl_valid.Text;
 
-            V.ShowDialog();
+                V.ShowDialog();
+            }
         }
 
         private void button3_Click(object sender, EventArgs e)
@@ -197,15 +200,21 @@ namespace PDFSIGNMAN_lite.newpdfsign
 
         private void btn_pfx_Click(object sender, EventArgs e)
         {
-            // Only the inputs are checked here. The values passed come from the last successful
-            // load or store selection.
+            // The PFX is loaded here too, so the values passed are this file's. A load that fails
+            // leaves the labels empty and opens no dialog.
             if (textBoxPFXFile.Text.Trim() != "" && textBoxPFXPassword.Text != "")
             {
-                Register_dsc V = new Register_dsc();
-                V.txt_certserialno.Text = lbl_serialno.Text;
-                V.txt_cname.Text = lbl_name.Text;
-                V.txt_email.Text = lbl_emailid.Text;
-                V.ShowDialog();
+                loadpfxdetails();
+                if (lbl_serialno.Text == "")
+                    return;
+                using (Register_dsc V = new Register_dsc())
+                {
+                    V.txt_certserialno.Text = lbl_serialno.Text;
+                    V.txt_cname.Text = lbl_name.Text;
+                    V.txt_email.Text = lbl_emailid.Text;
+                    V.lbl_valid.Text = lbl_valid.Text;
+                    V.ShowDialog();
+                }
 
             }
         }
@@ -218,6 +227,8 @@ namespace PDFSIGNMAN_lite.newpdfsign
             if (textBoxPFXFile.Text.Trim() != "" && textBoxPFXPassword.Text != "")
             {
                 X509Certificate2Collection signingCerts1 = new X509Certificate2Collection();
+                // Cleared first, so a failed load leaves no earlier certificate's values behind.
+                lbl_name.Text = lbl_serialno.Text = lbl_emailid.Text = lbl_valid.Text = "";
 
                 try
                 {
@@ -240,6 +251,7 @@ namespace PDFSIGNMAN_lite.newpdfsign
                         lbl_name.Text = signingCerts[0].GetNameInfo(System.Security.Cryptography.X509Certificates.X509NameType.SimpleName, false);
                         lbl_serialno.Text = signingCerts[0].SerialNumber;
                         lbl_emailid.Text = signingCerts[0].GetNameInfo(System.Security.Cryptography.X509Certificates.X509NameType.EmailName, false);
+                        lbl_valid.Text = signingCerts[0].NotAfter.ToString();
                         btn_pfx.Enabled = true;
                     }
                     else
@@ -254,7 +266,7 @@ namespace PDFSIGNMAN_lite.newpdfsign
                 }
                 catch (Exception ex)
                 {
-                    // A failed import leaves signingCerts and every label as they were before.
+                    // A failed import leaves signingCerts as it was before, and the labels empty.
                     MessageBox.Show("Certificate error: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -414,6 +426,7 @@ namespace PDFSIGNMAN_lite.newpdfsign
             this.btn_token.BackColor = System.Drawing.Color.Maroon;
             this.btn_token.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btn_token.ForeColor = System.Drawing.Color.White;
+            this.btn_token.Enabled = false;
             this.btn_token.Location = new System.Drawing.Point(357, 50);
             this.btn_token.Name = "btn_token";
             this.btn_token.Size = new System.Drawing.Size(120, 28);

@@ -22,12 +22,11 @@ namespace Security.Tests
         }
 
         /// <summary>Checks Register_dsc's boxes, presses its Register, and keeps what it saved.</summary>
-        Action<Form> Register(bool withValidity) => dialog =>
+        Action<Form> Register => dialog =>
         {
             var rd = (Register_dsc)dialog;
             Assert.Equal("Test Signer", rd.txt_cname.Text);
             Assert.Equal("signer@example.test", rd.txt_email.Text);
-            Assert.Equal(withValidity, rd.lbl_valid.Text != "");
             Ui.ClickButton("Register")(dialog);
             using (var conn = new SQLiteConnection("Data Source=pdfsignman.sqllite"))
             {
@@ -89,7 +88,7 @@ namespace Security.Tests
                     var combo = Ui.Get<ComboBox>(form, "comboBoxCertificates");
                     Assert.Equal("Test Signer valid until " + Signer.NotAfter.ToShortDateString(), combo.Items.Cast<string>().Single());
                     Assert.StartsWith("Test Signer issued by Security Test CA ", Ui.Get<Label>(form, "labelCertificates").Text);
-                    Ui.Answer(() => Ui.Click(form, "btn_token_Click"), Register(true));
+                    Ui.Answer(() => Ui.Click(form, "btn_token_Click"), Register);
                     Assert.Equal(new[] { "Test Signer", Signer.SerialNumber, "signer@example.test", Signer.NotAfter.ToString() }, registered);
                     Assert.Equal("DSC Registered Successfully", Ui.Shown.Last());
                 }
@@ -109,6 +108,9 @@ namespace Security.Tests
                     password.Text = "wrong";
                     Ui.Answer(() => Ui.Click(form, "btn_show_Click"));
                     Assert.StartsWith("Certificate error: ", Ui.Shown.Single());
+                    // Register loads the file itself: a file that does not load opens no dialog.
+                    Ui.Answer(() => Ui.Click(form, "btn_pfx_Click"));
+                    Assert.StartsWith("Certificate error: ", Ui.Shown.Single());
 
                     file.Text = Ui.Data("untrusted.pfx");
                     password.Text = "secret";
@@ -120,8 +122,8 @@ namespace Security.Tests
                     Ui.Answer(() => Ui.Click(form, "btn_show_Click"));
                     Assert.Empty(Ui.Shown);
                     Assert.True(Ui.Get<Button>(form, "btn_pfx").Enabled);
-                    Ui.Answer(() => Ui.Click(form, "btn_pfx_Click"), Register(false));
-                    Assert.Equal(new[] { "Test Signer", Signer.SerialNumber, "signer@example.test" }, registered.Take(3));
+                    Ui.Answer(() => Ui.Click(form, "btn_pfx_Click"), Register);
+                    Assert.Equal(new[] { "Test Signer", Signer.SerialNumber, "signer@example.test", Signer.NotAfter.ToString() }, registered);
                 }
         }
 

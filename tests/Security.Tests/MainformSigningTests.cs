@@ -36,6 +36,8 @@ namespace Security.Tests
         {
             string a = Ui.Pdf(dir, "a.pdf", 3), b = Ui.Pdf(dir, "b.pdf");
             Ui.Answer(() => Ui.Click(form, "btn_single_Click"), Ui.Choose(a, b));
+            Directory.CreateDirectory(Path.Combine(dir, "other"));
+            Ui.Answer(() => Ui.Click(form, "btn_single_Click"), Ui.Choose(Ui.Pdf(Path.Combine(dir, "other"), "a.pdf")));
             Control<RadioButton>("rd_signpfx").Checked = true;
             Control<TextBox>("txt_pfxaddress").Text = Ui.Data("signer.pfx");
             Control<TextBox>("txt_pfxpassword").Text = "secret";
@@ -71,6 +73,9 @@ namespace Security.Tests
             foreach (string line in new[] { "Signed By: Test Signer", signer.Subject, "Reason:I am approving this document", "Location:Chennai", "Sign Date:", "Approved copy" })
                 Assert.Contains(Ui.NoSpace(line), drawn);
             Assert.True(Ui.Signatures(Path.Combine(output, "b_Signed.pdf")).Single().Pkcs7.Verify());
+            // The second a.pdf, from another folder, keeps its own output.
+            Assert.Equal(1, Ui.Signatures(Path.Combine(output, "a_Signed(2).pdf")).Single().Position[0]);
+            Assert.Equal(3, Ui.Signatures(Path.Combine(output, "a_Signed.pdf")).Single().Position[0]);
         }
 
         [Fact]
