@@ -89,7 +89,7 @@ namespace PDFSIGNMAN_lite.newpdfsign
                 // appear.
                 signingCerts = locCertColl.Find(
                     System.Security.Cryptography.X509Certificates.X509FindType.FindByKeyUsage,
-                    (int)System.Security.Cryptography.X509Certificates.X509KeyUsageFlags.DigitalSignature,
+                    System.Security.Cryptography.X509Certificates.X509KeyUsageFlags.DigitalSignature,
                     true);
                 locStore.Close();
                 foreach (X509Certificate2 signingCert in signingCerts)
@@ -168,14 +168,14 @@ namespace PDFSIGNMAN_lite.newpdfsign
         private void btn_token_Click(object sender, EventArgs e)
         {
             // The values reflect the last certificate selected or loaded, from either source.
-            using (Register_dsc V = new Register_dsc())
+            using (Register_dsc rd = new Register_dsc())
             {
-                V.txt_certserialno.Text = lbl_serialno.Text;
-                V.txt_cname.Text = lbl_name.Text;
-                V.txt_email.Text = lbl_emailid.Text;
-                V.lbl_valid.Text = lbl_valid.Text;
+                rd.txt_certserialno.Text = lbl_serialno.Text;
+                rd.txt_cname.Text = lbl_name.Text;
+                rd.txt_email.Text = lbl_emailid.Text;
+                rd.lbl_valid.Text = lbl_valid.Text;
 
-                V.ShowDialog();
+                rd.ShowDialog();
             }
         }
 
@@ -207,13 +207,13 @@ namespace PDFSIGNMAN_lite.newpdfsign
                 loadpfxdetails();
                 if (lbl_serialno.Text == "")
                     return;
-                using (Register_dsc V = new Register_dsc())
+                using (Register_dsc rd = new Register_dsc())
                 {
-                    V.txt_certserialno.Text = lbl_serialno.Text;
-                    V.txt_cname.Text = lbl_name.Text;
-                    V.txt_email.Text = lbl_emailid.Text;
-                    V.lbl_valid.Text = lbl_valid.Text;
-                    V.ShowDialog();
+                    rd.txt_certserialno.Text = lbl_serialno.Text;
+                    rd.txt_cname.Text = lbl_name.Text;
+                    rd.txt_email.Text = lbl_emailid.Text;
+                    rd.lbl_valid.Text = lbl_valid.Text;
+                    rd.ShowDialog();
                 }
 
             }
@@ -226,7 +226,7 @@ namespace PDFSIGNMAN_lite.newpdfsign
             // message is shown.
             if (textBoxPFXFile.Text.Trim() != "" && textBoxPFXPassword.Text != "")
             {
-                X509Certificate2Collection signingCerts1 = new X509Certificate2Collection();
+                X509Certificate2Collection certificates = new X509Certificate2Collection();
                 // Cleared first, so a failed load leaves no earlier certificate's values behind.
                 lbl_name.Text = lbl_serialno.Text = lbl_emailid.Text = lbl_valid.Text = "";
 
@@ -235,11 +235,11 @@ namespace PDFSIGNMAN_lite.newpdfsign
                     // PersistKeySet keeps the imported private key in the user's key store after
                     // these objects are released. A wrong password or an unreadable file throws
                     // into the catch below.
-                    signingCerts1.Import(textBoxPFXFile.Text, textBoxPFXPassword.Text, X509KeyStorageFlags.PersistKeySet);
+                    certificates.Import(textBoxPFXFile.Text, textBoxPFXPassword.Text, X509KeyStorageFlags.PersistKeySet);
 
                     // This uses the same filter as the store path, so a PFX whose certificate
                     // fails chain validation ends up in the else branch.
-                    signingCerts = signingCerts1.Find(System.Security.Cryptography.X509Certificates.X509FindType.FindByKeyUsage, (int)System.Security.Cryptography.X509Certificates.X509KeyUsageFlags.DigitalSignature, true);
+                    signingCerts = certificates.Find(System.Security.Cryptography.X509Certificates.X509FindType.FindByKeyUsage, System.Security.Cryptography.X509Certificates.X509KeyUsageFlags.DigitalSignature, true);
                     if (signingCerts.Count > 0)
                     {
                         // Only the first matching certificate is used. Any others in the file are
