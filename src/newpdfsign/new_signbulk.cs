@@ -808,7 +808,7 @@ namespace PDFSIGNMAN_lite.newpdfsign
             if (selected != null)
             {
                 var frmprofile = new update_profile();
-                frmprofile.ProfileId = selected.Id;   // pass ID instead of name
+                frmprofile.ProfileId = selected.Id;
                 frmprofile.ShowDialog();
                 load_profilelist();
             }
@@ -823,8 +823,8 @@ namespace PDFSIGNMAN_lite.newpdfsign
 
         private void btn_addprofile_Click(object sender, EventArgs e)
         {
-            var selected = new new_profile();
-            selected.ShowDialog();
+            var frmprofile = new new_profile();
+            frmprofile.ShowDialog();
             load_profilelist();
         }
 
@@ -1070,7 +1070,7 @@ namespace PDFSIGNMAN_lite.newpdfsign
             public static string FormatSize(long bytes)
             {
                 int counter = 0;
-                decimal number = (decimal)bytes;
+                decimal number = bytes;
 
                 while (Math.Round(number / 1024) >= 1)
                 {
@@ -1282,8 +1282,7 @@ namespace PDFSIGNMAN_lite.newpdfsign
                     // MachineKeySet imports the private key into the machine key store instead of
                     // the current user's profile. A wrong password or damaged file throws and
                     // stops the whole run before any row is touched.
-                    X509Certificate2 tempcert = new X509Certificate2(txt_pfxaddress.Text, txt_pfxpassword.Text, X509KeyStorageFlags.MachineKeySet);
-                    signingCert = tempcert;
+                    signingCert = new X509Certificate2(txt_pfxaddress.Text, txt_pfxpassword.Text, X509KeyStorageFlags.MachineKeySet);
                 }
                 catch (Exception ex)
                 {
